@@ -159,6 +159,7 @@ namespace SonyDB{
 			v1.TrackNumber		= 0;
 			temp.Write(v1.GetRAW(), 0, 128);
 			temp.Close();
+			Close();
 		}
 	}
 }

@@ -6,6 +6,7 @@ using System.IO;
 using System.Drawing;
 using System.Text;
 using System.ComponentModel;
+using MP3;
 
 namespace SonyDB
 {
@@ -14,11 +15,11 @@ namespace SonyDB
     {
         public string FileName;
         public int SongIndex;
-        public string Title;
-        public string Album;
-        public string Artist;
+        public string Title { get; set; }
+        public string Album { get; set; }
+        public string Artist { get; set; }
 
-        public Bitmap Picture;
+        public Bitmap Picture { get; set; }
 
         /* song status
         0 - added
@@ -27,6 +28,11 @@ namespace SonyDB
         3 - delete
          * */
         public int Status;
+
+        public string SongIndexHex
+        {
+            get { return SongIndex.ToString("X4"); }
+        }
     }
 
     [Serializable]

@@ -27,6 +27,16 @@ namespace SonyMP3Manager
         public MainForm()
         {
             InitializeComponent();
+            // Mono sizes the toolbar panel to one row, hiding the menu and the other toolbars;
+            // without AutoSize its own layout gives it the height of all rows. It also keeps the
+            // overflow places that it gave buttons while the bars were built, until a bar that is
+            // shown is laid out again.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                toolStripContainer.TopToolStripPanel.AutoSize = false;
+                foreach (Control bar in toolStripContainer.TopToolStripPanel.Controls)
+                    bar.VisibleChanged += delegate(object s, EventArgs a) { ((Control)s).PerformLayout(); };
+            }
             string[] ver_temp = System.Windows.Forms.Application.ProductVersion.Split(new char[] { '.' });
             ver = ver_temp[0] + "." + ver_temp[1] + "." + ver_temp[2];
             build = ver_temp[3];
@@ -152,17 +162,19 @@ namespace SonyMP3Manager
         private void MainForm_Load(object sender, EventArgs e)
         {
             dgvSongsView.AutoGenerateColumns = false;
-            dgvSongsView.DataSource = bindingSource;
-            bindingSource.DataSource = SL;
 
 
             // AutoGenerateColumns is off, so each designer column has to be bound by name. The
-            // Number column shows the hex form of the index.
+            // Number column shows the hex form of the index. Mono binds the columns only when the
+            // grid's data source is set to a filled binding source, so the names and the list come
+            // first.
             dgvSongsView.Columns["Title"].DataPropertyName = "Title";
             dgvSongsView.Columns["Artist"].DataPropertyName = "Artist";
             dgvSongsView.Columns["Album"].DataPropertyName = "Album";
             dgvSongsView.Columns["Number"].DataPropertyName = "SongIndexHex";
             dgvSongsView.Columns["img"].DataPropertyName = "Picture";
+            bindingSource.DataSource = SL;
+            dgvSongsView.DataSource = bindingSource;
 
             // Drops are refused until a device has been loaded. tsbLoad_Click turns this back on.
             dgvSongsView.AllowDrop = false;
@@ -644,7 +656,11 @@ namespace SonyMP3Manager
 
         private void miVisitWebSite_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("http://author-site.example/");
+            // Mono does not hand an address to the desktop's URL opener by itself.
+            if (Type.GetType("Mono.Runtime") != null)
+                System.Diagnostics.Process.Start("xdg-open", "http://author-site.example/");
+            else
+                System.Diagnostics.Process.Start("http://author-site.example/");
         }
 
         private void miAbout_Click(object sender, EventArgs e)

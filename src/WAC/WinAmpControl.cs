@@ -78,7 +78,7 @@ namespace WAC
             IntPtr ptr = Marshal.StringToHGlobalAnsi(str);
 
             cds.dwData = iCommand;
-            cds.lpData = ptr.ToInt32();
+            cds.lpData = ptr;
             // The extra byte counts the terminating zero of the ANSI string; the count is taken
             // from the UTF-16 length, which matches the ANSI byte count only for single-byte code
             // pages.
