@@ -12,53 +12,25 @@ namespace SonyDB
     /// </summary>
     public class OMAHeader
     {
-        private int _Size;
-        private string _Title;
-        private string _Artist;
-        private string _Album;
-        private string _TLEN;
-
         public OMAHeader()
         {
-            _Size = 0xC00;
+            Size = 0xC00;
         }
 
-        public string Title
-        {
-            get { return _Title; }
-            set { _Title = value; }
-        }
-
-        public string Artist
-        {
-            get { return _Artist; }
-            set { _Artist = value; }
-        }
-
-        public string Album
-        {
-            get { return _Album; }
-            set { _Album = value; }
-        }
-
-        public string TLEN
-        {
-            get { return _TLEN; }
-            set { _TLEN = value; }
-        }
+        public string Title { get; set; }
+        public string Artist { get; set; }
+        public string Album { get; set; }
+        public string TLEN { get; set; }
 
         /// <summary>
         /// Длина блока в байтах, вместе с 10 байтами заголовка
         /// </summary>
-        public int Size
-        {
-            get { return _Size; }
-        }
+        public int Size { get; private set; }
 
         public byte[] GetRAWData()
         {
-            byte[] Data = new byte[_Size];
-            int size = _Size - 10;
+            byte[] Data = new byte[Size];
+            int size = Size - 10;
             int pos = 10;
 
             Converting.ASCIIToByte("ea3").CopyTo(Data, 0);
@@ -67,10 +39,10 @@ namespace SonyDB
             Data[7] = (byte)((size >> 14) & 0x7F);
             Data[8] = (byte)((size >> 7) & 0x7F);
             Data[9] = (byte)(size & 0x7F);
-            pos = AddFrame(Data, pos, "TIT2", _Title);
-            pos = AddFrame(Data, pos, "TPE1", _Artist);
-            pos = AddFrame(Data, pos, "TALB", _Album);
-            AddFrame(Data, pos, "TLEN", _TLEN);
+            pos = AddFrame(Data, pos, "TIT2", Title);
+            pos = AddFrame(Data, pos, "TPE1", Artist);
+            pos = AddFrame(Data, pos, "TALB", Album);
+            AddFrame(Data, pos, "TLEN", TLEN);
             return Data;
         }
 
@@ -92,23 +64,23 @@ namespace SonyDB
             {
                 byte[] Data = new byte[10];
                 FS.Read(Data, 0, 10);
-                _Size = Converting.SynchSafe(BitConverter.ToInt32(Data, 6)) + 10;
-                Array.Resize(ref Data, _Size);
-                FS.Read(Data, 10, _Size - 10);
+                Size = Converting.SynchSafe(BitConverter.ToInt32(Data, 6)) + 10;
+                Array.Resize(ref Data, Size);
+                FS.Read(Data, 10, Size - 10);
 
                 int pos = 10;
-                while (pos + 11 <= _Size && Data[pos] != 0)
+                while (pos + 11 <= Size && Data[pos] != 0)
                 {
                     string ID = Encoding.ASCII.GetString(Data, pos, 4);
                     int len = Converting.Not_SynchSafe32(BitConverter.ToInt32(Data, pos + 4));
-                    if (len < 1 || pos + 10 + len > _Size) break;
+                    if (len < 1 || pos + 10 + len > Size) break;
                     string text = Encoding.BigEndianUnicode.GetString(Data, pos + 11, len - 1);
                     switch (ID)
                     {
-                        case "TIT2": _Title = text; break;
-                        case "TPE1": _Artist = text; break;
-                        case "TALB": _Album = text; break;
-                        case "TLEN": _TLEN = text; break;
+                        case "TIT2": Title = text; break;
+                        case "TPE1": Artist = text; break;
+                        case "TALB": Album = text; break;
+                        case "TLEN": TLEN = text; break;
                     }
                     pos += 10 + len;
                 }
