@@ -45,7 +45,7 @@ static long long handle(struct message *m, char *data)
 	else if (m->msg == WM_COMMAND) {
 		switch (m->wParam) {
 		case 40045: if (count > 0) status = 1; break;
-		case 40046: if (status != 0) status = 4 - status; break;
+		case 40046: if (status == 1) status = 3; else if (status == 3) status = 1; break;
 		case 40047: status = 0; break;
 		case 40044: if (current > 0) current--; break;
 		case 40048: if (current < count - 1) current++; break;
