@@ -1,8 +1,9 @@
 /* Stand-in for WinAmp, which is not rebuilt here. Run WinAmp starts it (Options' WinAmp path).
    It answers the window messages that WinAmpControl sends through the user32 stand-in: add a
-   file (WM_COPYDATA 100), clear the playlist and the play state query (WM_USER 101, 104), play,
-   pause, stop, previous, next and close (WM_COMMAND). After each message it writes its state to
-   WINAMP_STATE: the play state, the current track, then the playlist, one file a line. */
+   file (WM_COPYDATA 100), clear the playlist, start playing and the play state query (WM_USER
+   101, 102, 104), play, pause, stop, previous, next and close (WM_COMMAND). After each message it
+   writes its state to WINAMP_STATE: the play state, the current track, then the playlist, one file
+   a line. */
 #include <signal.h>
 #include <stdio.h>
 #include <stdlib.h>
@@ -40,6 +41,9 @@ static long long handle(struct message *m, char *data)
 		while (count > 0)
 			free(playlist[--count]);
 		current = status = 0;
+	} else if (m->msg == WM_USER && m->lParam == 102) {
+		if (count > 0)
+			status = 1;
 	} else if (m->msg == WM_USER && m->lParam == 104)
 		return status;
 	else if (m->msg == WM_COMMAND) {

@@ -70,8 +70,9 @@ namespace MP3{
 		/// </summary>
 		public bool CRCProtection{
 			get{
+				// Бит защиты 0 означает, что за заголовком идет CRC
 				byte protection = (byte)( 1  & B);
-				if(protection == 1){
+				if(protection == 0){
 					return true;
 				}
 				else{

@@ -127,9 +127,6 @@ namespace SonyDB
             // Only byte 7 is read as the type, so type codes above 255 cannot be parsed.
             _type = (SonyDB.DataType)RAWData[7];
             int count = Common.Utilits.Converting.Not_SynchSafe16(BitConverter.ToInt16(RAWData, 4));
-            // A frame of this type is read as a single item whatever count the header holds.
-            if (_type == DataType.ByteArr4000)
-                count = 1;
             int size = 0;
             for (int i = 0; i < count; i++)
             {

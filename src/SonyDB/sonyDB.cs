@@ -306,8 +306,11 @@ namespace SonyDB
             if (this[index].Status == 1)
             {
                 OMAFile oif = new OMAFile(this[index].FileName);
-                oif.ExportTo(Path + "\\" + this[index].SongIndex.ToString() + " " +
-                                this[index].Artist + " - " + this[index].Title + ".mp3");
+                string name = this[index].SongIndex.ToString() + " " +
+                                this[index].Artist + " - " + this[index].Title + ".mp3";
+                // characters that would leave the folder or break the name become "_"
+                foreach (char c in System.IO.Path.GetInvalidFileNameChars()) name = name.Replace(c, '_');
+                oif.ExportTo(Path + "\\" + name.Replace('\\', '_'));
             }
         }
 
@@ -356,7 +359,7 @@ namespace SonyDB
 
                         converted++;
                         //fire on file transfer
-                        onFileTransfer(converted, converting);
+                        if (onFileTransfer != null) onFileTransfer(converted, converting);
 
                         break;
 
@@ -651,7 +654,8 @@ namespace SonyDB
 
                 bt[21] = (byte)2;
 
-                if (aList[i] != null) enc.GetBytes(aList[i]).CopyTo(bt, 22);
+                // the 144-byte record holds the text from byte 22: 61 characters at most
+                if (aList[i] != null) enc.GetBytes((aList[i].Length > 61) ? aList[i].Substring(0, 61) : aList[i]).CopyTo(bt, 22);
 
                 GINFDAT_GPFB.Add(bt);
             }

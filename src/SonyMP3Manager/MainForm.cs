@@ -293,8 +293,8 @@ namespace SonyMP3Manager
 
         private void tsbAddFolder_Click(object sender, EventArgs e)
         {
-            folderBrowserDialog.ShowDialog();
-            AddAllFiles(folderBrowserDialog.SelectedPath);
+            if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
+                AddAllFiles(folderBrowserDialog.SelectedPath);
         }
 
         /// <summary>
@@ -416,6 +416,7 @@ namespace SonyMP3Manager
                         MessageBox.Show(null, we.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
+                WinAmpProc.Dispose();
             }
             else
             {
@@ -683,14 +684,14 @@ namespace SonyMP3Manager
         private void tsbExport_Click(object sender, EventArgs e)
         {
             // Refresh repaints the grid after the dialog closes. The progress maximum is the
-            // number of selected rows, and each export advances it by one. An empty SelectedPath,
-            // as from a cancelled dialog, skips the export.
-            folderBrowserDialog.ShowDialog();
+            // number of selected rows, and each export advances it by one. A cancelled dialog or
+            // an empty SelectedPath skips the export.
+            DialogResult result = folderBrowserDialog.ShowDialog();
             this.Refresh();
             pbTransferProgress.Maximum = dgvSongsView.SelectedRows.Count;
             pbTransferProgress.Value = 0;
 
-            if (folderBrowserDialog.SelectedPath != "")
+            if (result == DialogResult.OK && folderBrowserDialog.SelectedPath != "")
             {
                 foreach (DataGridViewRow row in dgvSongsView.SelectedRows)
                 {

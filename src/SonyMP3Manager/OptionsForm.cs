@@ -18,11 +18,16 @@ namespace SonyMP3Manager
         private void btOk_Click(object sender, EventArgs e)
         {
             MainForm f = (MainForm) Application.OpenForms["MainForm"];
+            UInt32 interval;
+            // Empty, negative or non-numeric text changes nothing, and the dialog stays open.
+            if (!UInt32.TryParse(tbInterval.Text, out interval))
+            {
+                MessageBox.Show(this, "Interval (ms) must be a whole number", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             f.config["UseIDTAG2"] = cbUseTag2.Checked;
             f.config["WinAmpPath"] = tbWinAmpPath.Text;
-            // Parse throws on empty, negative or non-numeric text; the two settings above are then
-            // already changed in memory, nothing is saved and the dialog stays open.
-            f.config["StepInterval"] = UInt32.Parse(tbInterval.Text);
+            f.config["StepInterval"] = interval;
             f.config["Replace"] = cbReplace.Checked;
             if (rbFMOD.Checked) f.config["UseFMOD"] = true;
             else f.config["UseFMOD"] = false;

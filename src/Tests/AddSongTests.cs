@@ -69,6 +69,9 @@ namespace Tests
                 Assert.Equal(new[] { 1, 2 }, form.SL.Cast<Song>().Select(s => s.SongIndex).ToArray());
                 TestFiles.Call(form, "AddAllFiles", "");
                 Assert.Equal(2, form.SL.Count);
+                TestFiles.Field<FolderBrowserDialog>(form, "folderBrowserDialog").SelectedPath = music;
+                TestFiles.Cancelling(() => TestFiles.Call(form, "tsbAddFolder_Click", null, System.EventArgs.Empty));
+                Assert.Equal(2, form.SL.Count);
             });
         }
 
@@ -105,6 +108,12 @@ namespace Tests
             Assert.Equal(5, tag.TrackNumber);
             Assert.Equal("Rock", tag.Genre);
             Assert.False(new ID3v1(TestFiles.Write(music + "none.mp3", TestFiles.Frames(0)), 1251).isHaveTagID3v1);
+
+            ID3v1 written = new ID3v1();
+            written.Comment = "A twenty-nine character note!";
+            written.TrackNumber = 7;
+            tag = new ID3v1(TestFiles.Write(music + "written.mp3", TestFiles.Frames(0), written.GetRAW()), 1251);
+            Assert.Equal(7, tag.TrackNumber);
         }
 
         [Fact]
@@ -124,6 +133,21 @@ namespace Tests
         }
 
         [Fact]
+        public void Id3v2ReadsLatin1TextCommentsAndFramesPastAFrameOf256Bytes()
+        {
+            byte[] tag = TestFiles.Tag(
+                TestFiles.Frame("TALB", TestFiles.Utf16(false, new string('a', 150))),
+                TestFiles.Frame("TIT2", TestFiles.Concat(new byte[] { 0 }, System.Text.Encoding.GetEncoding(1251).GetBytes("Latin Title"))),
+                TestFiles.Frame("COMM", TestFiles.Concat(new byte[] { 1, 0x65, 0x6E, 0x67, 0xFF, 0xFE, 0, 0 }, TestFiles.Utf16(false, "Note").Skip(1).ToArray())),
+                TestFiles.Frame("TCON", TestFiles.Utf16(false, "(200)")));
+            ID3v2 v2 = new ID3v2(TestFiles.Write(music + "frames.mp3", tag, TestFiles.Frames(0)), 1251);
+            Assert.Equal(new string('a', 150), v2.Album);
+            Assert.Equal("Latin Title", v2.Title);
+            Assert.Equal("Note", v2.Comment);
+            Assert.Equal("Other", v2.Genre);
+        }
+
+        [Fact]
         public void Id3v2StopsAtAFrameThatRunsPastTheFile()
         {
             byte[] tag = TestFiles.V2(false, "TIT2", "Kept", "TALB", "Cut off");
@@ -138,6 +162,7 @@ namespace Tests
             MP3Info info = new MP3Info(TestFiles.Write(music + "frames.mp3", new byte[] { 0, 0xFF, 0x12 }, TestFiles.Frames(0)), 0);
             Assert.Equal(MPEGver.Version1, info.MPEGversion);
             Assert.Equal(Layer.Layer3, info.Layer);
+            Assert.False(info.CRCProtection);
             Assert.Equal(128000, info.BitRate);
             Assert.Equal(44100, info.SampleRate);
             Assert.Equal(Channel.JointStereo, info.Channel);

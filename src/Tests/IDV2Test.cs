@@ -8,8 +8,7 @@ namespace Tests
     class IDV2Test
     {
         /// <summary>
-        /// Out is overwritten by every comparison, so only the Genre result is returned and the
-        /// earlier mismatches are lost.
+        /// Out is true only when every comparison matches.
         /// </summary>
         private static bool ReadTagV2(Trust Song, MP3TagsReader ID3, bool Show)
         {
@@ -18,15 +17,15 @@ namespace Tests
                 Console.WriteLine("====|    чтение тэга    |====");
 
             Out = Compare.Result("is have Tag v2", ID3.ID3v2Tag.isHaveTagID3v2, true, Show);
-            Out = Compare.Result("Album", ID3.ID3v2Tag.Album, Song.Album, Show);
-            Out = Compare.Result("Artist", ID3.ID3v2Tag.Artist, Song.Artist, Show);
-            Out = Compare.Result("Title", ID3.ID3v2Tag.Title, Song.Title, Show);
-            Out = Compare.Result("Year", ID3.ID3v2Tag.Year, Song.Year, Show);
-            Out = Compare.Result("Comment", ID3.ID3v2Tag.Comment, Song.Comment, Show);
-            Out = Compare.Result("Tag Ver", ID3.ID3v2Tag.TagVersion, Song.TagVersion, Show);
-            Out = Compare.Result("Track Num", ID3.ID3v2Tag.TrackNumber, Song.TrackNumber, Show);
-            Out = Compare.Result("Genre Index", ID3.ID3v2Tag.GenreIndex, Song.GenreIndex, Show);
-            Out = Compare.Result("Genre", ID3.ID3v2Tag.Genre, Song.Genre, Show);
+            Out &= Compare.Result("Album", ID3.ID3v2Tag.Album, Song.Album, Show);
+            Out &= Compare.Result("Artist", ID3.ID3v2Tag.Artist, Song.Artist, Show);
+            Out &= Compare.Result("Title", ID3.ID3v2Tag.Title, Song.Title, Show);
+            Out &= Compare.Result("Year", ID3.ID3v2Tag.Year, Song.Year, Show);
+            Out &= Compare.Result("Comment", ID3.ID3v2Tag.Comment, Song.Comment, Show);
+            Out &= Compare.Result("Tag Ver", ID3.ID3v2Tag.TagVersion, Song.TagVersion, Show);
+            Out &= Compare.Result("Track Num", ID3.ID3v2Tag.TrackNumber, Song.TrackNumber, Show);
+            Out &= Compare.Result("Genre Index", ID3.ID3v2Tag.GenreIndex, Song.GenreIndex, Show);
+            Out &= Compare.Result("Genre", ID3.ID3v2Tag.Genre, Song.Genre, Show);
 
             if (Show)
                 Console.WriteLine(">>>>>    чтение тэга    <<<<<");

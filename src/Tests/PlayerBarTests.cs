@@ -80,11 +80,15 @@ namespace Tests
             Assert.False(wac.Connect());
 
             Process.Start(Path.GetDirectoryName(typeof(WinAmpControl).Assembly.Location) + "/Winamp/winamp.exe");
+            for (int i = 0; i < 100 && !wac.IsRunning; i++) Thread.Sleep(50);
             Assert.True(wac.Connect());
             Assert.True(wac.IsConnect);
             wac.AddSong("/music/one.mp3");
             wac.AddSong("/music/two.mp3");
             Assert.Equal(new[] { "stopped", "current 1", "/music/one.mp3", "/music/two.mp3" }, State());
+            wac.StartPlayback();
+            Assert.True(wac.IsPlaying);
+            wac.Stop();
             wac.Play();
             wac.Next();
             Assert.True(wac.IsPlaying);

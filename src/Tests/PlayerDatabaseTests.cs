@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using SonyDB;
+using SonyMP3Manager;
 using Xunit;
 
 namespace Tests
@@ -24,7 +26,6 @@ namespace Tests
         private SongList Load()
         {
             SongList sl = new SongList();
-            sl.FileTransfer += delegate(int index, int max) { };
             sl.LoadFrom(db);
             return sl;
         }
@@ -74,7 +75,7 @@ namespace Tests
             SongList sl = Load();
             sl.FileTransfer += delegate(int index, int max) { progress = index; };
             Added(sl, "One", "Album A", 1);
-            Added(sl, "Два", "Альбом", 2);
+            Added(sl, "Два", "Альбом " + new string('я', 60), 2);
             sl.Transfer(db);
 
             Assert.Equal(2, progress);
@@ -87,7 +88,7 @@ namespace Tests
 
             SongList loaded = Load();
             Song two = loaded.Cast<Song>().Single(s => s.SongIndex == 2);
-            Assert.Equal(new[] { "Два", "Artist Два", "Альбом" }, new[] { two.Title, two.Artist, two.Album });
+            Assert.Equal(new[] { "Два", "Artist Два", "Альбом " + new string('я', 60) }, new[] { two.Title, two.Artist, two.Album });
             Assert.Equal(1, two.Status);
             Assert.Equal("0002", two.SongIndexHex);
         }
@@ -131,20 +132,38 @@ namespace Tests
         [Fact]
         public void ExportWritesTheAudioWithAnId3v1TagAndLeavesTheSongFree()
         {
-            SongList sl = Transferred("One");
+            SongList sl = Transferred("One", "Up/Down");
             string dir = TestFiles.NewFolder();
             sl.Export(0, dir);
             sl.Export(0, dir);
+            sl.Export(1, dir);
 
             byte[] mp3 = File.ReadAllBytes(dir + "1 Artist One - One.mp3");
             Assert.Equal(TestFiles.Frames(0), mp3.Take(mp3.Length - 128).ToArray());
             MP3.Tagging.ID3v1 tag = new MP3.Tagging.ID3v1(dir + "1 Artist One - One.mp3", 1251);
             Assert.Equal(new[] { "One", "Artist One", "Album A" }, new[] { tag.Title, tag.Artist, tag.Album });
+            Assert.True(File.Exists(dir + "2 Artist Up_Down - Up_Down.mp3"));
             File.Delete(Oma(1));
 
             Added(sl, "Added", "Album A", 3);
-            sl.Export(1, dir);
-            Assert.Single(Directory.GetFiles(dir));
+            sl.Export(2, dir);
+            Assert.Equal(2, Directory.GetFiles(dir).Length);
+        }
+
+        [Fact]
+        public void ACancelledExportWritesNothing()
+        {
+            Transferred("One");
+            string dir = TestFiles.NewFolder();
+            using (MainForm form = new MainForm())
+            {
+                form.Show();
+                form.SL.LoadFrom(db);
+                form.dgvSongsView.Rows[0].Selected = true;
+                TestFiles.Field<FolderBrowserDialog>(form, "folderBrowserDialog").SelectedPath = dir;
+                TestFiles.Cancelling(() => TestFiles.Call(form, "tsbExport_Click", null, EventArgs.Empty));
+            }
+            Assert.Empty(Directory.GetFiles(dir));
         }
 
         [Fact]
@@ -155,9 +174,9 @@ namespace Tests
             Assert.Equal(2, tree[8]);
             DATFrame groups = new DATFrame(tree.Skip(48).Take(0x4010).ToArray());
             Assert.Equal(FrameTypeID.GPLB, groups.TypeID);
-            byte[] first = (byte[])groups.GetRAWList()[0];
-            Assert.Equal(new byte[] { 0, 1, 1, 0, 0, 1, 0, 0 }, first);
-            Assert.Equal(new byte[] { 0, 2, 1, 0, 0, 3, 0, 0 }, tree.Skip(48 + 16 + 8).Take(8).ToArray());
+            Assert.Equal(2, groups.GetRAWList().Count);
+            Assert.Equal(new byte[] { 0, 1, 1, 0, 0, 1, 0, 0 }, (byte[])groups.GetRAWList()[0]);
+            Assert.Equal(new byte[] { 0, 2, 1, 0, 0, 3, 0, 0 }, (byte[])groups.GetRAWList()[1]);
             DATFrame songs = new DATFrame(tree.Skip(48 + 0x4010).ToArray());
             Assert.Equal(3, songs.GetRAWList().Count);
         }

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Reflection;
 using System.Text;
+using System.Windows.Forms;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -53,19 +54,39 @@ namespace Tests
         /// </summary>
         public static byte[] V2(bool bigEndian, params string[] frames)
         {
-            MemoryStream body = new MemoryStream();
+            byte[][] all = new byte[frames.Length / 2][];
             for (int i = 0; i < frames.Length; i += 2)
-            {
-                byte[] text = (bigEndian ? Encoding.BigEndianUnicode : Encoding.Unicode).GetBytes(frames[i + 1]);
-                int size = text.Length + 3;
-                body.Write(Encoding.ASCII.GetBytes(frames[i]), 0, 4);
-                body.Write(new byte[] { (byte)(size >> 24), (byte)(size >> 16), (byte)(size >> 8), (byte)size, 0, 0, 1 }, 0, 7);
-                body.Write(bigEndian ? new byte[] { 0xFE, 0xFF } : new byte[] { 0xFF, 0xFE }, 0, 2);
-                body.Write(text, 0, text.Length);
-            }
-            int n = (int)body.Length;
+                all[i / 2] = Frame(frames[i], Utf16(bigEndian, frames[i + 1]));
+            return Tag(all);
+        }
+
+        /// <summary>
+        /// An ID3v2.3 tag around the frames, its size sync-safe.
+        /// </summary>
+        public static byte[] Tag(params byte[][] frames)
+        {
+            byte[] body = Concat(frames);
+            int n = body.Length;
             byte[] head = { 0x49, 0x44, 0x33, 3, 0, 0, (byte)((n >> 21) & 0x7F), (byte)((n >> 14) & 0x7F), (byte)((n >> 7) & 0x7F), (byte)(n & 0x7F) };
-            return Concat(head, body.ToArray());
+            return Concat(head, body);
+        }
+
+        /// <summary>
+        /// An ID3v2.3 frame: its id, its size as a plain 32-bit number, two flag bytes, the body.
+        /// </summary>
+        public static byte[] Frame(string id, params byte[] body)
+        {
+            int size = body.Length;
+            return Concat(Encoding.ASCII.GetBytes(id), new byte[] { (byte)(size >> 24), (byte)(size >> 16), (byte)(size >> 8), (byte)size, 0, 0 }, body);
+        }
+
+        /// <summary>
+        /// Encoding byte 1, then the text in UTF-16 with its byte order mark.
+        /// </summary>
+        public static byte[] Utf16(bool bigEndian, string text)
+        {
+            Encoding enc = bigEndian ? Encoding.BigEndianUnicode : Encoding.Unicode;
+            return Concat(new byte[] { 1 }, enc.GetPreamble(), enc.GetBytes(text));
         }
 
         public static byte[] Concat(params byte[][] parts)
@@ -80,6 +101,24 @@ namespace Tests
             Directory.CreateDirectory(Path.GetDirectoryName(path));
             File.WriteAllBytes(path, Concat(parts));
             return path;
+        }
+
+        /// <summary>
+        /// Runs job while a timer closes each dialog that it opens, as the user's Cancel does.
+        /// </summary>
+        public static void Cancelling(Action job)
+        {
+            using (Timer timer = new Timer())
+            {
+                timer.Interval = 100;
+                timer.Tick += delegate
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (f.Modal) { f.Close(); break; }
+                };
+                timer.Start();
+                job();
+            }
         }
 
         public static T Field<T>(object owner, string name)

@@ -57,6 +57,7 @@ namespace Tests
             {
                 options.Show();
                 TestFiles.Field<TextBox>(options, "tbInterval").Text = interval;
+                TestFiles.Field<CheckBox>(options, "cbUseTag2").Checked = true;
                 TestFiles.Field<RadioButton>(options, "rbFMOD").Checked = true;
                 TestFiles.Call(options, "btOk_Click", null, EventArgs.Empty);
             }
@@ -67,11 +68,8 @@ namespace Tests
         {
             using (MainForm form = Shown())
             {
-                Assert.Throws<FormatException>(() =>
-                {
-                    try { Options(form, ""); }
-                    catch (System.Reflection.TargetInvocationException e) { throw e.InnerException; }
-                });
+                TestFiles.Cancelling(() => Options(form, ""));
+                Assert.Equal(false, form.config["UseIDTAG2"]);
                 Assert.False(File.Exists(settings));
                 Options(form, "2500");
             }

@@ -151,7 +151,7 @@ namespace WAC
         public void StopAfterCurrentTrack() { PostCommand(40157); }
         public void Forward5Sec() { PostCommand(40148); }
         public void Rewind5Sec() { PostCommand(40144); }
-        public void StartPlayback() { SendUserMsg(0, 100); }
+        public void StartPlayback() { SendUserMsg(0, 102); }
 
         public int TrackLength
         {

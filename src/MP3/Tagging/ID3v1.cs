@@ -120,9 +120,9 @@ namespace MP3.Tagging
         }
 
         /// <summary>
-        /// Layout: "TAG" 0-2, title 3-32, artist 33-62, album 63-92, year 93-96, comment 97-125,
-        /// track 126, genre 127. Code page 1251 gives one byte per character, so truncating by
-        /// characters also limits bytes. Unset bytes stay zero.
+        /// Layout: "TAG" 0-2, title 3-32, artist 33-62, album 63-92, year 93-96, comment 97-124,
+        /// zero 125 (v1.1), track 126, genre 127. Code page 1251 gives one byte per character, so
+        /// truncating by characters also limits bytes. Unset bytes stay zero.
         /// </summary>
         public Byte[] GetRAW()
         {
@@ -133,7 +133,7 @@ namespace MP3.Tagging
             if (Artist != null) Converting.ASCIIToByte(((Artist.Length > 30) ? Artist.Substring(0, 30) : Artist)).CopyTo(arr, 33);
             if (Album != null) Converting.ASCIIToByte(((Album.Length > 30) ? Album.Substring(0, 30) : Album)).CopyTo(arr, 63);
             if (Year != null) Converting.ASCIIToByte(((Year.Length > 4) ? Year.Substring(0, 4) : Year)).CopyTo(arr, 93);
-            if(Comment!=null) Converting.ASCIIToByte(((Comment.Length > 29) ? Comment.Substring(0, 29) : Comment)).CopyTo(arr, 97);
+            if(Comment!=null) Converting.ASCIIToByte(((Comment.Length > 28) ? Comment.Substring(0, 28) : Comment)).CopyTo(arr, 97);
             // Values above 255 wrap when cast, e.g. track 300 is written as 44.
             arr[126] = (Byte)TrackNumber;
             arr[127] = (Byte)GenreIndex;

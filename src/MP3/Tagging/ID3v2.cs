@@ -12,6 +12,8 @@ namespace MP3.Tagging
 
         private bool m_isHaveTagID3v2;
 
+        private int m_codepage;
+
         #region Properties
 
         public bool isHaveTagID3v2
@@ -106,6 +108,9 @@ namespace MP3.Tagging
             if (TagVer == ID3v2TagVersion.ID3v230)
                 switch (byteArray[0])
                 {
+                    case 0x00:
+                        ret = GetString(byteArray, 1, byteArray.Length - 1, m_codepage);
+                        break;
                     case 0x01:
                         {
                             if (byteArray.Length > 3)
@@ -126,19 +131,28 @@ namespace MP3.Tagging
         {
 
             String ret = "";
+            // The text follows the encoding, the language (3 bytes) and the zero-ended description
+            int t = 4;
 
             if (TagVer == ID3v2TagVersion.ID3v230)
                 switch (byteArray[0])
                 {
+                    case 0x00:
+                        while (t < byteArray.Length && byteArray[t] != 0) t++;
+                        if (t < byteArray.Length)
+                            ret = GetString(byteArray, t + 1, byteArray.Length - t - 1, m_codepage);
+                        break;
                     case 0x01:
                         {
-                            if (byteArray.Length > 8)
+                            while (t + 1 < byteArray.Length && (byteArray[t] != 0 || byteArray[t + 1] != 0)) t += 2;
+                            t += 2;
+                            if (byteArray.Length > t + 2)
                             {
-                                if (byteArray[6] == 0xfe && byteArray[7] == 0xff)
-                                    ret = GetString(byteArray, 8, byteArray.Length - 8, 1201);
+                                if (byteArray[t] == 0xfe && byteArray[t + 1] == 0xff)
+                                    ret = GetString(byteArray, t + 2, byteArray.Length - t - 2, 1201);
 
-                                if (byteArray[6] == 0xff && byteArray[7] == 0xfe)
-                                    ret = GetString(byteArray, 8, byteArray.Length - 8, 1200);
+                                if (byteArray[t] == 0xff && byteArray[t + 1] == 0xfe)
+                                    ret = GetString(byteArray, t + 2, byteArray.Length - t - 2, 1200);
                             }
                             break;
                         }
@@ -153,6 +167,7 @@ namespace MP3.Tagging
         public ID3v2(string FilePath, int codepage)
         {
             TAGReset();
+            m_codepage = codepage;
             GetTAG(FilePath, codepage);
         }
 
@@ -195,7 +210,7 @@ namespace MP3.Tagging
                                          Convert.ToString((char)TAGHeaderBuf[2]) +
                                          Convert.ToString((char)TAGHeaderBuf[3]);
 
-                        FrameSize = Converting.SynchSafe(BitConverter.ToInt32(TAGHeaderBuf, 4));
+                        FrameSize = Converting.Not_SynchSafe32(BitConverter.ToInt32(TAGHeaderBuf, 4));
                         if (fs.Position > TAG.m_HeaderSize) break;
                         if (FrameSize < 0 || FrameSize > fs.Length - fs.Position) break;
 
@@ -218,7 +233,7 @@ namespace MP3.Tagging
                                     if (st.StartsWith("(") && close > 1)
                                     {
                                         int genre;
-                                        if (Int32.TryParse(st.Substring(1, close - 1), out genre))
+                                        if (Int32.TryParse(st.Substring(1, close - 1), out genre) && genre >= 0 && genre <= 147)
                                             TAG.m_GenreIndex = genre;
                                     }
                                     break;
