@@ -20,7 +20,7 @@ namespace SonyDB
         }
 
         /// <summary>
-        /// Берет список от GetFileOrderList2: пропуск там - пустой Song без имени файла
+        /// Берет список от GetFileOrderListWithGaps: пропуск там - пустой Song без имени файла
         /// </summary>
         public void CopyFrom(List<Song> sList)
         {

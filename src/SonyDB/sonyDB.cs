@@ -188,7 +188,7 @@ namespace SonyDB
             return sgl;
         }
 
-        public List<Song> GetFileOrderList2()
+        public List<Song> GetFileOrderListWithGaps()
         {
             List<Song> sgl = new List<Song>();
             List<Song> sgsrt = new List<Song>();
@@ -387,7 +387,7 @@ namespace SonyDB
 
             TREE0103.CopyFrom(this.GetAlbumOrderList());
             GINF0303.CopyFrom(this.GetAlbumList());
-            CNTINF.CopyFrom(this.GetFileOrderList2());
+            CNTINF.CopyFrom(this.GetFileOrderListWithGaps());
             TREE0103.Save();
             GINF0303.Save();
             CNTINF.Save();

@@ -62,12 +62,13 @@ namespace SonyMP3Manager
         }
 
         /// <summary>
-        /// Same output format as the album-order view, but the list comes from GetFileOrderList2.
+        /// Same output format as the album-order view, but the list comes from
+        /// GetFileOrderListWithGaps.
         /// </summary>
         private void btFlileOrder_Click(object sender, EventArgs e)
         {
             MainForm f = (MainForm)Application.OpenForms["MainForm"];
-            List<Song> lst = f.SL.GetFileOrderList2();
+            List<Song> lst = f.SL.GetFileOrderListWithGaps();
             rtbDebugWindow.Clear();
             StringBuilder SB = new StringBuilder("", 5000);
             SB.Append("--Песни--\n============================\n");
