@@ -37,7 +37,7 @@ namespace SonyDB
             Parse(RAWFrameData);
         }
 
-        public void Add(Chunk ChankData) { AL.Add(ChankData); }
+        public void Add(Chunk ChunkData) { AL.Add(ChunkData); }
         private int SizeByDataType()
         {
             switch (_type)
@@ -131,10 +131,10 @@ namespace SonyDB
             for (int i = 0; i < count; i++)
             {
                 size = SizeByDataType();
-                byte[] bib = new byte[size];
+                byte[] entry = new byte[size];
                 for (int j = 0; j < size; j++)
-                    bib[j] = RAWData[16 + j + size * i];
-                AL.Add(bib);
+                    entry[j] = RAWData[16 + j + size * i];
+                AL.Add(entry);
             }
         }
     }

@@ -129,7 +129,7 @@ namespace SonyDB{
 		/// </summary>
 		/// <param name="PathToExport">Путь, куда экспортировать</param>
 		public void ExportTo(string PathToExport){
-			FileStream temp = File.Open(PathToExport, FileMode.Create, FileAccess.Write, FileShare.None);
+			FileStream target = File.Open(PathToExport, FileMode.Create, FileAccess.Write, FileShare.None);
 			byte[] buf = new byte[1024];
 			// Audio starts Tags.Size + 96 bytes into the file. For Tags.Size = 1000, the copy
 			// starts at offset 1096.
@@ -139,12 +139,12 @@ namespace SonyDB{
 				remaind = _FS.Length - _FS.Position;
 				if(remaind < 1024){
 					Read(buf,0,1024);
-					temp.Write(buf,0,(int)remaind);
+					target.Write(buf,0,(int)remaind);
 					break;
 				}
 				else{
 					Read(buf,0,1024);
-					temp.Write(buf, 0, 1024);
+					target.Write(buf, 0, 1024);
 				}
 			}while(true);
 			// The ID3v1 tag goes after the audio as the last 128 bytes. Only the title, album and
@@ -157,8 +157,8 @@ namespace SonyDB{
 			v1.Year				= "0000";
 			v1.Comment			= "Export from Player";
 			v1.TrackNumber		= 0;
-			temp.Write(v1.GetRAW(), 0, 128);
-			temp.Close();
+			target.Write(v1.GetRAW(), 0, 128);
+			target.Close();
 			Close();
 		}
 	}

@@ -133,29 +133,29 @@ namespace SonyDB
 
         public List<string> GetAlbumList()
         {
-            List<String> str = new List<string>();
-            String str2;
-            bool b2 = false;
+            List<String> albums = new List<string>();
+            String album;
+            bool found = false;
 
             for (int i = 0; i < _Songs.Count; i++)
             {
-                str2 = this[i].Album;
-                b2 = false;
+                album = this[i].Album;
+                found = false;
 
-                for (int j = 0; j < str.Count; j++)
+                for (int j = 0; j < albums.Count; j++)
                 {
-                    if (str2 == str[j])
+                    if (album == albums[j])
                     {
-                        b2 = true;
+                        found = true;
                         break;
                     }
                 }
 
-                if (b2 == false && str2 != null) str.Add(str2);
+                if (found == false && album != null) albums.Add(album);
             }
-            str.Sort();
+            albums.Sort();
 
-            return str;
+            return albums;
         }
 
         public List<Song> GetFileOrderList()
