@@ -91,7 +91,7 @@ namespace SonyDB
             else
                 Data = new byte[_frameSize + 16];
 
-            Converting.ASCIIToByte(TypeID.ToString()).CopyTo(head, 0);
+            Converting.Win1251ToByte(TypeID.ToString()).CopyTo(head, 0);
             // Header layout: 4-byte ID at 0, item count at 4 and 10, data type at 6, each a 16-bit
             // value passed through Not_SynchSafe16 before writing.
             BitConverter.GetBytes(Converting.Not_SynchSafe16((ushort)_type)).CopyTo(head, 6);

@@ -33,7 +33,7 @@ namespace SonyDB
             int size = Size - 10;
             int pos = 10;
 
-            Converting.ASCIIToByte("ea3").CopyTo(Data, 0);
+            Converting.Win1251ToByte("ea3").CopyTo(Data, 0);
             Data[3] = 3;
             Data[6] = (byte)((size >> 21) & 0x7F);
             Data[7] = (byte)((size >> 14) & 0x7F);
@@ -51,7 +51,7 @@ namespace SonyDB
         {
             byte[] text = Encoding.BigEndianUnicode.GetBytes(Text == null ? "" : Text);
             if (pos + 11 + text.Length > Data.Length) return pos;
-            Converting.ASCIIToByte(ID).CopyTo(Data, pos);
+            Converting.Win1251ToByte(ID).CopyTo(Data, pos);
             BitConverter.GetBytes(Converting.Not_SynchSafe32(text.Length + 1)).CopyTo(Data, pos + 4);
             Data[pos + 10] = 2;
             text.CopyTo(Data, pos + 11);
@@ -98,7 +98,7 @@ namespace SonyDB
         public OMAFooter()
         {
             _Footer = new byte[96];
-            Converting.ASCIIToByte("EA3").CopyTo(_Footer, 0);
+            Converting.Win1251ToByte("EA3").CopyTo(_Footer, 0);
             _Footer[3] = 2;
             _Footer[5] = 96;    // длина блока
             _Footer[6] = 0xFF;  // без шифрования

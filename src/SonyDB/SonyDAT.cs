@@ -51,14 +51,14 @@ namespace SonyDB
             List<byte[]> frames = new List<byte[]>();
             int offset = head.Length;
 
-            Converting.ASCIIToByte(_TypeID.ToString()).CopyTo(head, 0);
+            Converting.Win1251ToByte(_TypeID.ToString()).CopyTo(head, 0);
             head[4] = 1;
             head[5] = 1;
             head[8] = (byte)_Frames.Count;
             for (int i = 0; i < _Frames.Count; i++)
             {
                 byte[] raw = _Frames[i].GetRAWData();
-                Converting.ASCIIToByte(_Frames[i].TypeID.ToString()).CopyTo(head, 16 + 16 * i);
+                Converting.Win1251ToByte(_Frames[i].TypeID.ToString()).CopyTo(head, 16 + 16 * i);
                 BitConverter.GetBytes(Converting.Not_SynchSafe32(offset)).CopyTo(head, 20 + 16 * i);
                 BitConverter.GetBytes(Converting.Not_SynchSafe32(raw.Length)).CopyTo(head, 24 + 16 * i);
                 frames.Add(raw);

@@ -72,7 +72,7 @@ namespace Common.Utilits
         /// <summary>
         /// Encodes with code page 1251, one byte per character; null input returns null.
         /// </summary>
-        public static byte[] ASCIIToByte(String Str)
+        public static byte[] Win1251ToByte(String Str)
         {
             if (Str != null)
             {

@@ -128,12 +128,12 @@ namespace MP3.Tagging
         {
             Byte[] arr = new Byte[128];
 
-            Converting.ASCIIToByte("TAG").CopyTo(arr,0);
-            if(Title!=null) Converting.ASCIIToByte(((Title.Length > 30)?Title.Substring(0,30):Title)).CopyTo(arr, 3);
-            if (Artist != null) Converting.ASCIIToByte(((Artist.Length > 30) ? Artist.Substring(0, 30) : Artist)).CopyTo(arr, 33);
-            if (Album != null) Converting.ASCIIToByte(((Album.Length > 30) ? Album.Substring(0, 30) : Album)).CopyTo(arr, 63);
-            if (Year != null) Converting.ASCIIToByte(((Year.Length > 4) ? Year.Substring(0, 4) : Year)).CopyTo(arr, 93);
-            if(Comment!=null) Converting.ASCIIToByte(((Comment.Length > 28) ? Comment.Substring(0, 28) : Comment)).CopyTo(arr, 97);
+            Converting.Win1251ToByte("TAG").CopyTo(arr,0);
+            if(Title!=null) Converting.Win1251ToByte(((Title.Length > 30)?Title.Substring(0,30):Title)).CopyTo(arr, 3);
+            if (Artist != null) Converting.Win1251ToByte(((Artist.Length > 30) ? Artist.Substring(0, 30) : Artist)).CopyTo(arr, 33);
+            if (Album != null) Converting.Win1251ToByte(((Album.Length > 30) ? Album.Substring(0, 30) : Album)).CopyTo(arr, 63);
+            if (Year != null) Converting.Win1251ToByte(((Year.Length > 4) ? Year.Substring(0, 4) : Year)).CopyTo(arr, 93);
+            if(Comment!=null) Converting.Win1251ToByte(((Comment.Length > 28) ? Comment.Substring(0, 28) : Comment)).CopyTo(arr, 97);
             // Values above 255 wrap when cast, e.g. track 300 is written as 44.
             arr[126] = (Byte)TrackNumber;
             arr[127] = (Byte)GenreIndex;
