@@ -18,14 +18,14 @@ namespace MP3{
 		/// <param name="FilePath">Путь к загружаемому файлу</param>
 		private void GetFrameHeader(string FilePath, int offset){
 			using(FileStream FS = File.Open(FilePath,FileMode.Open,FileAccess.Read,FileShare.Read)){
-				FS.Seek((long)offset, SeekOrigin.Begin);
+				FS.Seek(offset, SeekOrigin.Begin);
 				// This looks for a sync: a 0xFF byte followed by a byte whose top three bits are
 				// set.
 				while(true){
 					A = (byte)FS.ReadByte();
 					if (A == 0xff){
 						B = (byte)FS.ReadByte();
-						if ((byte)(( 0xe0  ) & B ) == 0xe0){break;}
+						if ((0xe0 & B) == 0xe0){break;}
 					}
 				}
 				C = (byte)FS.ReadByte();
@@ -38,7 +38,7 @@ namespace MP3{
 		public MPEGver MPEGversion{
 			get{
 				// The mask 24 keeps bits 4–3 of B, giving a value from 0 to 3.
-				byte ver = (byte)((( 24  ) & B)>>3);
+				byte ver = (byte)((24 & B) >> 3);
 				switch(ver){
 					case 3: return MPEGver.Version1; break;
 					case 2: return MPEGver.Version2; break;
@@ -55,7 +55,7 @@ namespace MP3{
 			get{
 				// The mask 6 keeps bits 2–1 of B. A value of 1 maps to Layer3, and 3 maps to
 				// Layer1.
-				byte layer = (byte)((( 6  ) & B) >> 1);
+				byte layer = (byte)((6 & B) >> 1);
 				switch(layer){
 					case 3: return Layer.Layer1; break;
 					case 2: return Layer.Layer2; break;
@@ -71,7 +71,7 @@ namespace MP3{
 		public bool CRCProtection{
 			get{
 				// Бит защиты 0 означает, что за заголовком идет CRC
-				byte protection = (byte)( 1  & B);
+				byte protection = (byte)(1 & B);
 				if(protection == 0){
 					return true;
 				}
@@ -88,7 +88,7 @@ namespace MP3{
 			get{
 				// The top four bits of C index one fixed table, whatever MPEGversion and Layer
 				// report. Index 0 and index 15 give 0.
-				byte bitratebin = (byte)((( 240  ) & C) >> 4);
+				byte bitratebin = (byte)((240 & C) >> 4);
 				switch(bitratebin){
 					case 1:		return 32000;		break;
 					case 2:		return 40000;		break;
@@ -115,7 +115,7 @@ namespace MP3{
 		public int SampleRate{
 			get{
 				// Bits 3–2 of C select the rate. Index 3 gives 0.
-				byte rate = (byte)(((  12  ) & C) >> 2);
+				byte rate = (byte)((12 & C) >> 2);
 				switch(rate){
 					case 0: return 44100;break;
 					case 1: return 48000;break;
@@ -130,7 +130,7 @@ namespace MP3{
 		public int Padding{
 			get{
 				// Bit 1 of C is returned as 0 or 1, and it adds that many bytes to FrameLength.
-				return (byte)(( 2  ) & C) >> 1;
+				return (2 & C) >> 1;
 			}
 		}
 		/// <summary>
@@ -149,7 +149,7 @@ namespace MP3{
 		public Channel Channel{
 			get{
 				// Only two bits are used, so the four cases cover every value.
-				byte channel = (byte)(( 192 & D) >> 6);
+				byte channel = (byte)((192 & D) >> 6);
 				switch(channel){
 					case 0: return Channel.Stereo;break;
 					case 1: return Channel.JointStereo;break;
@@ -164,7 +164,7 @@ namespace MP3{
 		/// </summary>
 		public ModeExtension ModeExtension{
 			get{
-				byte ext = (byte)((( 48  ) & D) >> 4);
+				byte ext = (byte)((48 & D) >> 4);
 				switch(ext){
 					case 0: return ModeExtension.offoff; break;
 					case 1: return ModeExtension.onoff; break;
@@ -179,7 +179,7 @@ namespace MP3{
 		/// </summary>
 		public bool Copyright{
 			get{
-				byte copyr = (byte)((( 8 ) & D) >> 3);
+				byte copyr = (byte)((8 & D) >> 3);
 				if(copyr == 1){
 					return true;
 				}
@@ -193,7 +193,7 @@ namespace MP3{
 		/// </summary>
 		public bool Original{
 			get{
-				byte orig = (byte)((( 4  ) & D) >> 2);
+				byte orig = (byte)((4 & D) >> 2);
 				if(orig == 1){
 					return true;
 				}

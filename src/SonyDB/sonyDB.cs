@@ -644,15 +644,15 @@ namespace SonyDB
             {
                 bt = new byte[144];
                 bt[9] = (byte)(i + 1);
-                bt[13] = (byte)1;
+                bt[13] = 1;
 
-                bt[15] = (byte)128;
-                bt[16] = (byte)84;
-                bt[17] = (byte)73;
-                bt[18] = (byte)84;
-                bt[19] = (byte)50;
+                bt[15] = 128;
+                bt[16] = 84;
+                bt[17] = 73;
+                bt[18] = 84;
+                bt[19] = 50;
 
-                bt[21] = (byte)2;
+                bt[21] = 2;
 
                 // the 144-byte record holds the text from byte 22: 61 characters at most
                 if (aList[i] != null) enc.GetBytes((aList[i].Length > 61) ? aList[i].Substring(0, 61) : aList[i]).CopyTo(bt, 22);

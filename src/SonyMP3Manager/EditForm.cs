@@ -128,7 +128,7 @@ namespace SonyMP3Manager
 			// nothing is saved.
 			int				pos		= ((BindingSource)frmMain.dgvSongsView.DataSource).Position;
 			if(pos >= 0){
-				Song			sng	= (Song)frmMain.SL[pos];
+				Song			sng	= frmMain.SL[pos];
 				sng.Title			= tbTitle.Text;
 				sng.Album			= tbAlbum.Text;
 				sng.Artist			= tbArtist.Text;

@@ -37,7 +37,7 @@ namespace WAC
         {
             get
             {
-                if (FindWindow("Winamp v1.x", null) != (IntPtr)0)
+                if (FindWindow("Winamp v1.x", null) != IntPtr.Zero)
                     return true;
                 else
                     return false;
@@ -93,12 +93,12 @@ namespace WAC
         {
             // 0x0111 is WM_COMMAND; wParam carries the menu command id.
             if (IsConnect)
-                SendMessage((IntPtr)hwndWinamp, 0x0111, (IntPtr)iCommand, (IntPtr)(0));
+                SendMessage((IntPtr)hwndWinamp, 0x0111, (IntPtr)iCommand, IntPtr.Zero);
         }
         void SendPLSCommand(int iCommand)
         {
             if (IsConnect)
-                SendMessage((IntPtr)hwndPlaylist, 0x0111, (IntPtr)iCommand, (IntPtr)(0));
+                SendMessage((IntPtr)hwndPlaylist, 0x0111, (IntPtr)iCommand, IntPtr.Zero);
         }
         /// <summary>
         /// PostMessage queues the command and returns at once, so no result comes back and the
@@ -107,7 +107,7 @@ namespace WAC
         void PostCommand(int iCommand)
         {
             if (IsConnect)
-                PostMessage((IntPtr)hwndWinamp, 0x0111, (IntPtr)iCommand, (IntPtr)(0));
+                PostMessage((IntPtr)hwndWinamp, 0x0111, (IntPtr)iCommand, IntPtr.Zero);
         }
         /// <summary>
         /// 0x0400 is WM_USER; the id picks the query or action and data is its argument. Returns -1
