@@ -132,14 +132,12 @@ namespace Common.Utilits
                           else
                           {
 
-                              Object obj = null;
-                              Object result = Reader.GetAttribute("Value");
                               // Calls the static Parse(string) of the stored type, e.g. "True"
                               // gives a Boolean and "500" a UInt32. A type can only be loaded back
                               // if its ToString output is accepted by its own Parse.
-                              result = t.InvokeMember("Parse",
+                              Object result = t.InvokeMember("Parse",
                                        System.Reflection.BindingFlags.InvokeMethod,
-                                       null, obj, new object[] { Reader.GetAttribute("Value") });
+                                       null, null, new object[] { Reader.GetAttribute("Value") });
                               this[Reader.GetAttribute("Name")] = result;
 
                           }

@@ -94,10 +94,7 @@ namespace MP3.Tagging
         private string GetString(byte[] byteArray, int index, int count, int codepage)
         {
             Encoding enc = Encoding.GetEncoding(codepage);
-            string ret1;
-
-            ret1 = enc.GetString(byteArray, index, count).TrimEnd(new char[] { (char)0 }).TrimEnd(new char[] { (char)32 });
-            return ret1;
+            return enc.GetString(byteArray, index, count).TrimEnd(new char[] { '\0' }).TrimEnd(new char[] { ' ' });
         }
 
         private string GetStringByTagVer(byte[] byteArray, ID3v2TagVersion TagVer)
